@@ -253,23 +253,24 @@ namespace PicCommDll
 					int BitNumber = FinalSFRAddr & 0x7;
 
 					// Bits are grouped under a synthetic register named "Bits_" plus the decimal
-					// byte address, e.g. "Bits_255".
+					// byte address, e.g. "Bits_255", and stored under that register's address.
 					LineKey = "Bits_" + ByteAddr;
 					if (!SFRs.ContainsKey(LineKey))
 					{
 						SFRs.Add(LineKey, MyStrings.IntToHex(ByteAddr, 3));
 					}
+					string BitsAddr = SFRs[LineKey];
 
-					if (SFRList.BitNames.ContainsKey(LineKey))
+					if (SFRList.BitNames.ContainsKey(BitsAddr))
 					{
-						SFRList.BitNames.TryGetValue(LineKey, out BitNameList);
+						SFRList.BitNames.TryGetValue(BitsAddr, out BitNameList);
 						BitNameList[BitNumber] = BitName;
 					}
 					else
 					{
 						BitNameList = new String[8];
 						BitNameList[BitNumber] = BitName;
-						SFRList.BitNames.Add(LineKey, BitNameList);
+						SFRList.BitNames.Add(BitsAddr, BitNameList);
 					}
 					continue;
 			  }
