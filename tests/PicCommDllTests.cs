@@ -20,7 +20,7 @@ namespace PicTools.Tests
         public void IncludeFileLoadsRegistersAndBitNames()
         {
             Assert.True(SFRList.LoadDictionary(Data.File("device.inc")));
-            Assert.Equal(4, SFRList.SFRs.Count);
+            Assert.Equal(46, SFRList.SFRs.Count);
             Assert.Equal("F0F", SFRList.SFRs["CLC1CON"]);
             Assert.Equal("C", SFRList.SFRs["PORTA"]);
             Assert.Equal("LC1EN", SFRList.BitNumToSFRBitNames("CLC1CON", 7));
