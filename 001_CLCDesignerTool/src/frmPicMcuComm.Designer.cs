@@ -29,7 +29,6 @@ namespace PicMcuCommIV
             this.cbBaudRates = new System.Windows.Forms.ComboBox();
             this.btnOpenPort = new System.Windows.Forms.Button();
             this.btnLoadInc = new System.Windows.Forms.Button();
-            this.lblIncFile = new System.Windows.Forms.Label();
             this.lvRegisters = new System.Windows.Forms.ListView();
             this.colName = new System.Windows.Forms.ColumnHeader();
             this.colValue = new System.Windows.Forms.ColumnHeader();
@@ -84,19 +83,12 @@ namespace PicMcuCommIV
             this.btnLoadInc.UseVisualStyleBackColor = true;
             this.btnLoadInc.Click += new System.EventHandler(this.btnLoadInc_Click);
             // 
-            // lblIncFile
-            // 
-            this.lblIncFile.Location = new System.Drawing.Point(12, 75);
-            this.lblIncFile.Name = "lblIncFile";
-            this.lblIncFile.Size = new System.Drawing.Size(296, 20);
-            this.lblIncFile.Text = "No include file loaded";
-            // 
             // lvRegisters
             // 
             this.lvRegisters.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.colName,
             this.colValue});
-            this.lvRegisters.Location = new System.Drawing.Point(12, 100);
+            this.lvRegisters.Location = new System.Drawing.Point(12, 75);
             this.lvRegisters.Name = "lvRegisters";
             this.lvRegisters.Size = new System.Drawing.Size(296, 300);
             this.lvRegisters.TabIndex = 4;
@@ -114,14 +106,13 @@ namespace PicMcuCommIV
             // 
             // frmPicMcuComm
             // 
-            this.ClientSize = new System.Drawing.Size(320, 412);
+            this.ClientSize = new System.Drawing.Size(320, 387);
             this.Controls.Add(this.lblPort);
             this.Controls.Add(this.cbPorts);
             this.Controls.Add(this.lblBaud);
             this.Controls.Add(this.cbBaudRates);
             this.Controls.Add(this.btnOpenPort);
             this.Controls.Add(this.btnLoadInc);
-            this.Controls.Add(this.lblIncFile);
             this.Controls.Add(this.lvRegisters);
             this.Name = "frmPicMcuComm";
             this.Text = "PIC Link";
@@ -137,7 +128,6 @@ namespace PicMcuCommIV
         private System.Windows.Forms.ComboBox cbBaudRates;
         private System.Windows.Forms.Button btnOpenPort;
         private System.Windows.Forms.Button btnLoadInc;
-        private System.Windows.Forms.Label lblIncFile;
         private System.Windows.Forms.ListView lvRegisters;
         private System.Windows.Forms.ColumnHeader colName;
         private System.Windows.Forms.ColumnHeader colValue;

@@ -64,7 +64,6 @@ namespace PicMcuCommIV
                 return;
             }
 
-            lblIncFile.Text = SFRList.SFRListFile.Name;
             RefreshRegisters();
         }
 

@@ -31,11 +31,11 @@ namespace PicStuff
         SerialPort Port;
         public string ErrorMsg = "";
         /// <summary>How long to wait for an answer line, in milliseconds.</summary>
-        public int Timeout = 1000;
+        const int Timeout = 1000;
         /// <summary>How long a handshake test may run before its D, in milliseconds.</summary>
-        public int TestTimeout = 10000;
+        const int TestTimeout = 10000;
         /// <summary>Length of the break pulse sent by SendBreak, in milliseconds.</summary>
-        public int BreakTime = 2;
+        const int BreakTime = 2;
 
         const string EchoText = "E PICCOMM";
 
