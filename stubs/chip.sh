@@ -7,6 +7,6 @@ set -e
 here=$(cd "$(dirname "$0")" && pwd)
 port=${1:-/tmp/ttyPIC0}
 exe=${2:-$here/PicChip/bin/Debug/net48/PicChip.exe}
-mono "$exe" --register "$port"
 rm -f "$port"
+mono "$exe" --register "$port"
 exec socat PTY,link="$port",raw,echo=0 EXEC:"mono $exe"

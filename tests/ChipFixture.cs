@@ -20,10 +20,15 @@ namespace PicTools.Tests
 
         public ChipFixture()
         {
+            File.Delete(Port);
             string Exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PicChip.exe");
             Chip = Process.Start(new ProcessStartInfo("bash", "\"" + Data.Root + "/stubs/chip.sh\" " + Port + " \"" + Exe + "\"") { UseShellExecute = false });
             for (int i = 0; i < 100 && !File.Exists(Port); i++)
                 Thread.Sleep(100);
+            // The chip may still be starting when the port appears: open once until it answers.
+            for (int i = 0; i < 5 && !PicCommDll.GlobalDUT.Global_SP.OpenCommPort("9600", Port); i++)
+                PicCommDll.GlobalDUT.Global_SP.CloseCommPort();
+            PicCommDll.GlobalDUT.Global_SP.CloseCommPort();
         }
 
         public void Dispose()
