@@ -22,6 +22,7 @@
  */
 using System;
 using System.IO.Ports;
+using System.Text;
 using System.Threading;
 
 namespace PicStuff
@@ -112,23 +113,19 @@ namespace PicStuff
 
         public bool SendChar(byte C)
         {
-            try
-            {
-                Port.Write(new byte[] { C }, 0, 1);
-            }
-            catch (Exception e)
-            {
-                ErrorMsg = "Send failed: " + e.Message;
-                return false;
-            }
-            return true;
+            return Send(new byte[] { C });
         }
 
         public bool SendString(string S)
         {
+            return Send(Encoding.ASCII.GetBytes(S));
+        }
+
+        bool Send(byte[] Bytes)
+        {
             try
             {
-                Port.Write(S);
+                Port.Write(Bytes, 0, Bytes.Length);
             }
             catch (Exception e)
             {
@@ -210,16 +207,11 @@ namespace PicStuff
         }
 
         /// <summary>
-        /// Sends one command line and reads the answer line.
+        /// Sends one command line and reads the answer line; DUT checks that the port is open.
         /// </summary>
         bool Command(string Line, out string Answer)
         {
             Answer = "";
-            if (!IsOpen)
-            {
-                ErrorMsg = "Serial port is not open";
-                return false;
-            }
             ErrorMsg = "";
             if (!SendString(Line + "\r"))
                 return false;

@@ -61,31 +61,24 @@ namespace PicChip
 
         static void Answer(string Command)
         {
+            if (Command[0] == 'E')
+            {
+                Send(Command.Length > 2 ? Command.Substring(2) : "");
+                return;
+            }
             string[] Parts = Command.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            int Need = Parts[0] == "V" ? 1 : "RTH".Contains(Parts[0]) ? 2 : 3;
             int Addr = 0, Value = 0;
             try
             {
-                if (Parts.Length > 1)
-                    Addr = Convert.ToInt32(Parts[1], 16);
-                if (Parts.Length > 2)
-                    Value = Convert.ToInt32(Parts[2], 16);
+                if (Parts.Length != Need)
+                    throw new FormatException();
+                if (Need > 1)
+                    Addr = Convert.ToUInt16(Parts[1], 16);
+                if (Need > 2)
+                    Value = Convert.ToByte(Parts[2], 16);
             }
             catch
-            {
-                if (Parts[0] != "E")
-                {
-                    Send("N");
-                    return;
-                }
-            }
-            if (Addr < 0 || Addr >= Registers.Length || Value < 0 || Value > 0xFF)
-            {
-                Send("N");
-                return;
-            }
-
-            int Need = Parts[0] == "V" ? 1 : Parts[0] == "T" || Parts[0] == "H" || Parts[0] == "R" ? 2 : 3;
-            if (Parts[0] != "E" && Parts.Length != Need)
             {
                 Send("N");
                 return;
@@ -105,7 +98,6 @@ namespace PicChip
                     Thread.Sleep(50);
                     Send("D");
                     return;
-                case "E": Send(Command.Length > 2 ? Command.Substring(2) : ""); return;
                 default: Send("N"); return;
             }
             Send("K");
