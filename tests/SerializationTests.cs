@@ -31,10 +31,11 @@ namespace PicTools.Tests
 
         static T C<T>(DialogSerialization d, string Name) { return UI.Get<T>(d, Name); }
 
-        static void AddProject(DialogSerialization d, string Name, string Serial)
+        static void AddProject(DialogSerialization d, string Name, string Serial, string Area = "rdbUser", string Address = null)
         {
             C<ComboBox>(d, "cboxAddRem").Text = Name;
-            C<RadioButton>(d, "rdbUser").Checked = true;
+            C<RadioButton>(d, Area).Checked = true;
+            if (Address != null) C<TextBox>(d, "txtAddr").Text = Address;
             C<TextBox>(d, "txtSN").Text = Serial;
             UI.Handler(d, "Btnadd_Click");
         }
@@ -79,6 +80,26 @@ namespace PicTools.Tests
                 UI.Answering(() => UI.Handler(d, "Btnadd_Click")));
             Assert.Single(C<ComboBox>(d, "cboxAddRem").Items);
             d.Close();
+        }
+
+        [Fact]
+        public void StoredProjectsOpenAndSelectWithTheirOwnAddress()
+        {
+            DialogSerialization d = Fresh();
+            AddProject(d, "Eep1", "10", "rdbEEP", "20");
+            AddProject(d, "Rom1", "20", "rdbROM", "1F00");
+            d.Close();
+
+            d = Open();
+            TextBox Address = C<TextBox>(d, "txtAddr");
+            Assert.Equal("Rom1", d.Get_activeProject);
+            Assert.Equal("00001F00", Address.Text);
+            C<ComboBox>(d, "cboxAddRem").SelectedIndex = 0;
+            Assert.Equal("00000020", Address.Text);
+            C<ComboBox>(d, "cboxAddRem").SelectedIndex = 1;
+            Assert.Equal("00001F00", Address.Text);
+            UI.Handler(d, "Btnapply_Click");
+            Assert.Contains("<string>Rom1:00001F00:00000020:1:", File.ReadAllText(Settings));
         }
 
         [Fact]

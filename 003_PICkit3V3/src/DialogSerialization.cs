@@ -167,12 +167,12 @@ namespace PICkit3V3
         }
         private void Read_first()
         {
-            txtAddr.Text = dataValues.address;
             txtSN.Text = dataValues.SerialValue;
             switch (dataValues.serial_location)
             {
                 // When this changes the checked button, its CheckedChanged handler runs and
-                // rewrites ser_location and the txtAddr text set above.
+                // sets ser_location and the area's default address, which the stored address
+                // below then replaces.
                 case 0:
                     rdbEEP.Checked = true;
                     break;
@@ -185,6 +185,7 @@ namespace PICkit3V3
                 default:
                     break;
             }
+            txtAddr.Text = dataValues.address;
             chkActivate.Checked = dataValues.active;
             if (chkActivate.Checked)
             {
