@@ -106,15 +106,24 @@ namespace PicTools.Tests
         public void SelectRemoveAndDeleteAllProjects()
         {
             DialogSerialization d = Fresh();
+            AddProject(d, "Board10", "A0");
             AddProject(d, "Board1", "10");
             AddProject(d, "Board2", "20");
-            C<ComboBox>(d, "cboxAddRem").SelectedIndex = 0;
+            Assert.Equal(new[] { "Board10", "Board1", "Board2" }, C<ComboBox>(d, "cboxAddRem").Items.Cast<string>());
+            C<ComboBox>(d, "cboxAddRem").SelectedIndex = 1;
             Assert.Equal("Board1", d.Get_activeProject);
             Assert.Equal(0x10, d.get_Intserial);
+            d.SetSerial = "00000011";
+            Assert.Contains("<string>Board10:00200000:000000A0:", File.ReadAllText(Settings));
 
-            C<ComboBox>(d, "cboxAddRem").Text = "Board2";
+            C<ComboBox>(d, "cboxAddRem").SelectedIndex = 2;
             UI.Handler(d, "ToolStripMenuItem2_Click");
-            Assert.Equal(new[] { "Board1" }, C<ComboBox>(d, "cboxAddRem").Items.Cast<string>());
+            Assert.Equal(new[] { "Board10", "Board1" }, C<ComboBox>(d, "cboxAddRem").Items.Cast<string>());
+            Assert.Equal("Board10", d.Get_activeProject);
+            Assert.Equal("000000A0", C<TextBox>(d, "txtSN").Text);
+            C<ComboBox>(d, "cboxAddRem").Text = "Board1";
+            UI.Handler(d, "ToolStripMenuItem2_Click");
+            Assert.Equal(new[] { "Board10" }, C<ComboBox>(d, "cboxAddRem").Items.Cast<string>());
 
             AddProject(d, "Board3", "30");
             UI.Handler(d, "DeleteAllToolStripMenuItem_Click");
@@ -128,6 +137,11 @@ namespace PicTools.Tests
         public void ProtectedProjectOpensLockedUntilThePasswordIsGiven()
         {
             DialogSerialization d = Fresh();
+            C<ComboBox>(d, "cboxAddRem").Text = "Board2";
+            C<ComboBox>(d, "securitycboxUN").Text = "bob";
+            C<TextBox>(d, "securitytxtpwd").Text = "other";
+            UI.Handler(d, "user_add_Click");
+            AddProject(d, "Board2", "20");
             AddProject(d, "Board1", "10");
             C<ComboBox>(d, "securitycboxUN").Text = "alice";
             C<TextBox>(d, "securitytxtpwd").Text = "secret";
@@ -142,14 +156,15 @@ namespace PicTools.Tests
             Assert.False(C<ComboBox>(d, "securitycboxUN").Enabled);
             Enter(d, "wrong");
             Assert.False(C<Button>(d, "btnadd").Enabled);
+            Enter(d, "other");
+            Assert.False(C<Button>(d, "btnadd").Enabled);
             Assert.Equal("", C<TextBox>(d, "securitytxtpwd").Text);
             Enter(d, "secret");
             Assert.True(C<Button>(d, "btnadd").Enabled);
             Assert.Equal("alice", C<ComboBox>(d, "securitycboxUN").Text);
 
             UI.Handler(d, "removeUserToolStripMenuItem_Click");
-            Assert.Equal("none", C<ComboBox>(d, "securitycboxUN").Text);
-            Assert.Empty(C<ComboBox>(d, "securitycboxUN").Items);
+            Assert.Equal(new[] { "bob" }, C<ComboBox>(d, "securitycboxUN").Items.Cast<string>());
             d.Close();
         }
 
@@ -178,6 +193,8 @@ namespace PicTools.Tests
             Assert.Equal("12", C<TextBox>(d, "txtSN").Text);
             C<TextBox>(d, "txtAddr").Text = "123456789A";
             Assert.Equal("12345678", C<TextBox>(d, "txtAddr").Text);
+            C<TextBox>(d, "txtSNend").Text = "123456789A";
+            Assert.Equal("12345678", C<TextBox>(d, "txtSNend").Text);
             d.Close();
         }
     }

@@ -129,11 +129,12 @@ namespace PICkit3V3
                 {
                     /* corrige xml file */
                     ss = dataValues.project[i].Split(':');
-                    // Records with fewer than 5 fields are dropped from the list. Any exception
-                    // while parsing ends the loop and goes to the empty catch below.
-                    if (ss.Length < 5)
+                    // Records with fewer than the 14 fields that Save_data writes are dropped from the
+                    // list, and the next record moves into place i. Any exception while parsing ends
+                    // the loop and goes to the empty catch below.
+                    if (ss.Length < 14)
                     {
-                        dataValues.project.RemoveAt(dataValues.project.IndexOf(dataValues.project[i]));
+                        dataValues.project.RemoveAt(dataValues.project.IndexOf(dataValues.project[i--]));
                     }
                     else
                     {
@@ -403,7 +404,7 @@ namespace PICkit3V3
             int i;
             for (i = 0; i < dataValues.project.Count; i++)
             {
-                found = dataValues.project[i].IndexOf(cboxAddRem.Text);
+                found = dataValues.project[i].Split(':')[0] == cboxAddRem.Text ? 0 : -1;
                 if (found > -1)
                 {
                     dataValues.project.RemoveAt(i);
@@ -506,8 +507,11 @@ namespace PICkit3V3
             if (valuesOfForm1.DevName != "No Device Found")
             {
                 dev_loaded = valuesOfForm1.DevName;
-                cboxselpart.Items.Add(dev_loaded);
-                cboxselpart.SelectedIndex = 1;
+                if (!cboxselpart.Items.Contains(dev_loaded))
+                {
+                    cboxselpart.Items.Add(dev_loaded);
+                }
+                cboxselpart.SelectedIndex = cboxselpart.Items.IndexOf(dev_loaded);
                 found_device = true;
             }
             foreach (string devs in cboxselpart.Items)
@@ -668,7 +672,7 @@ namespace PICkit3V3
             // nothing matched, the record is appended instead.
             for (i = 0; i < dataValues.project.Count; i++)
             {
-                found = dataValues.project[i].IndexOf(cboxAddRem.Text);
+                found = dataValues.project[i].Split(':')[0] == cboxAddRem.Text ? 0 : -1;
                 if (found > -1)
                 {
                     dataValues.project.RemoveAt(i);
@@ -721,7 +725,7 @@ namespace PICkit3V3
             int i;
             for (i = 0; i < dataValues.project.Count; i++)
             {
-                found = dataValues.project[i].IndexOf(dataValues.project_active);
+                found = dataValues.project[i].Split(':')[0] == dataValues.project_active ? 0 : -1;
                 if (found > -1)
                 {
                     dataValues.project.RemoveAt(i);
@@ -848,8 +852,8 @@ namespace PICkit3V3
 
         private void TxtIncrementBy_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Typing 0 resets the step to 1, the smallest allowed.
-            if (e.KeyChar == '0')
+            // Typing 0 as the first digit resets the step to 1, the smallest allowed.
+            if (e.KeyChar == '0' && txtIncrementBy.Text.Trim('0').Length == 0)
             {
                 txtIncrementBy.Text = "";
                 txtIncrementBy.Text = "1";
@@ -1039,12 +1043,16 @@ namespace PICkit3V3
         {
             if (e.KeyChar == '\r')
             {
-                // Enter checks the typed password against every stored user. The first match
-                // becomes the active user and unlocks the controls. The user name box is not
-                // consulted.
+                // Enter checks the typed password against the stored users of the active project.
+                // The first match becomes the active user and unlocks the controls. The user name
+                // box is not consulted.
                 for (int i = 0; i < dataValues.security.Count; i++)
                 {
                     var saltHashArray = dataValues.security[i].Split(':');
+                    if (saltHashArray[0] != dataValues.project_active)
+                    {
+                        continue;
+                    }
                     // Rejoin salt and hash into the "salt:hash" form that IsPasswordValid expects.
                     var hashSalt = saltHashArray[2] + ":" + saltHashArray[3];
                     if (IsPasswordValid(securitytxtpwd.Text, hashSalt))
@@ -1246,7 +1254,8 @@ namespace PICkit3V3
 
         private void txtSNend_TextChanged(object sender, EventArgs e)
         {
-
+            txtSNend.Text = ValidateStringHex(txtSNend.Text);
+            txtSNend.Select(txtSNend.Text.Length, 0);
         }
 
         private void grpSerial_Enter(object sender, EventArgs e)
