@@ -197,6 +197,13 @@ namespace PicTools.Tests
             Assert.Equal(new[] { "Code Load Error: Device PIC99X is not supported" }, UI.Answering(() => f.LoadCode(Path.Combine(Dir, "other.h"))));
             Assert.Equal(new[] { "Code Load Error: No valid device found" }, UI.Answering(() => f.LoadCode(Path.Combine(Dir, "none.h"))));
             Assert.Equal(0x82, Reg(f, "CON"));
+
+            Combo(f, "cbDevices").SelectedIndex = 1;
+            C<TabControl>(f, "tabLogicSelect").SelectedIndex = 3;
+            UI.Call(f, "perform_save_assy_code");
+            Text = File.ReadAllText(Path.Combine(Dir, "clc.inc"));
+            Assert.Contains("\tmov\tW0,CLC1CONL", Text);
+            Assert.DoesNotContain("BANKSEL", Text);
             f.Close();
         }
 

@@ -673,6 +673,7 @@ namespace CLCDesignerTool
             int NE = 0;
             // Counts the line held in sHold, starting at 1, for the message.
             int l = 1;
+            TextReader TR = null;
         
             HomeDirectory = Application.StartupPath;
 
@@ -680,7 +681,7 @@ namespace CLCDesignerTool
             {
                FileInfo DI = new System.IO.FileInfo(HomeDirectory + "\\CLCDesigner.ini");
 
-                TextReader TR = DI.OpenText();
+                TR = DI.OpenText();
                 sHold = TR.ReadLine();
                while (sHold != null)
                {
@@ -1160,6 +1161,7 @@ namespace CLCDesignerTool
             }
             catch
             {
+                if (TR != null) TR.Close();
                 MessageBox.Show("Fault on line " + l.ToString() + ": " + sHold, "INI Fault");
             }
 
@@ -1267,7 +1269,9 @@ namespace CLCDesignerTool
                 Err = true;
             }
 
-            if (Err == false)
+            // A malformed value or an unknown CLC name throws while parsing; the catch reports the
+            // line, and the screen is not updated.
+            if (Err == false) try
             {
                 TempPD.Clear();
                 // Err now stays true until a CLC register line is parsed, which decides whether
@@ -1295,7 +1299,7 @@ namespace CLCDesignerTool
                                 // The four characters "//  " mark comment-box text from
                                 // WriteComments. Header lines use "// " with one space and are not
                                 // collected. Collected text waits for the next CLC register line.
-                                if (sHold.Substring(0, 4) == "//  ")
+                                if (sHold.StartsWith("//  "))
                                 {
                                     if (sComments == "")
                                     {
@@ -1488,6 +1492,11 @@ namespace CLCDesignerTool
                     } 
                 }
                
+            }
+            catch
+            {
+                MessageBox.Show("Fault on line: " + sHold, "Code Load Error");
+                Err = true;
             }
 
             TR.Close();
@@ -1731,8 +1740,10 @@ namespace CLCDesignerTool
                 }
                 S.WriteLine(Title);
                 S.WriteLine("");
-                // One BANKSEL per group, naming its first register.
-                S.WriteLine("\tBANKSEL " + ActiveDevice.SFRs[0].Name);
+                // One BANKSEL per group, naming its first register, on 8-bit types only, as in
+                // the copy to the clipboard.
+                if (ActiveType.Bits != 16)
+                    S.WriteLine("\tBANKSEL " + ActiveDevice.SFRs[0].Name);
 
                 foreach (SFR R in ActiveDevice.SFRs)
                 {
@@ -1748,7 +1759,8 @@ namespace CLCDesignerTool
                     // ";  " with two spaces is what LoadCode collects as comment text.
                     WriteComments(S, D.txtComments.Text, ";  ");
 
-                    S.WriteLine("\tBANKSEL " + D.Name + D.SFRs[0].Name);
+                    if (ActiveType.Bits != 16)
+                        S.WriteLine("\tBANKSEL " + D.Name + D.SFRs[0].Name);
                     foreach (SFR R in D.SFRs)
                     {
                         StreamWrite(S, D.Name + R.Name, R.Value.ToString(Mask));
@@ -1856,7 +1868,7 @@ namespace CLCDesignerTool
             HomeDirectory = Application.StartupPath;
             string sHold = "";
             FileInfo DI;
-            TextReader TR;
+            TextReader TR = null;
             bool Err = false;
             string Dev = "";
 
@@ -1913,6 +1925,7 @@ namespace CLCDesignerTool
             }
             catch
             {
+                if (TR != null) TR.Close();
                 Err = true;
             }
 
@@ -1920,12 +1933,12 @@ namespace CLCDesignerTool
             {
                 IgnoreChanges = true;
                 // FindString matches the start of an entry. No match gives -1, and then the entry
-                // at index 1 is used.
+                // at index 1, or the only entry, is used.
                 cbDevices.SelectedIndex = cbDevices.FindString(Dev);
 
                 if (cbDevices.SelectedIndex == -1)
                 {
-                    cbDevices.SelectedIndex = 1;
+                    cbDevices.SelectedIndex = Math.Min(1, cbDevices.Items.Count - 1);
                 }
 
                 ChangeDevice();

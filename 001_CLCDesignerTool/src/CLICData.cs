@@ -303,10 +303,10 @@ namespace CLCDesignerTool
 
             set
             {
-                // Example: StartBit 4 and EndBit 7 give BitSpan 3, so value 0x2C gives (0x2C >> 4)
-                // & 3 = 2.
-                SelectedIdx = ((value >> StartBit) & BitSpan);
-                if (MuxCombo.Items.Count >=  SelectedIdx)
+                // Example: StartBit 4 and EndBit 7 give BitSpan 3, a four-bit field, so value 0x5C
+                // gives (0x5C >> 4) & 0xF = 5.
+                SelectedIdx = ((value >> StartBit) & ((1 << (BitSpan + 1)) - 1));
+                if (MuxCombo.Items.Count > SelectedIdx)
                     MuxCombo.SelectedIndex = SelectedIdx;
             }
         }
@@ -339,13 +339,15 @@ namespace CLCDesignerTool
         {
             get
             {
-                // Tab indices 0 to 2 read back unchanged. From index 3 on, they read one higher,
-                // so index 4 reads as 5.
+                // The inverse of the setter's mapping: tab indices 0 to 7 read as modes 0, 1, 5, 6,
+                // 2, 3, 4 and 7.
                 int n = LogicTab.SelectedIndex;
-                if (n < 3)
+                if (n < 2 || n == 7)
                     return n;
+                else if (n < 4)
+                    return (n + 3); // OR-XOR and AND
                 else
-                    return (n + 1); // Shift the OR-XOR selection up by 1
+                    return (n - 2); // S-R, D Latch and OR-D
                         
             }
 
@@ -354,7 +356,7 @@ namespace CLCDesignerTool
 
                 // Mode values 0 to 7 select tab indices 0, 1, 4, 5, 6, 2, 3 and 7. Any other value
                 // leaves the tab unchanged.
-                int n = (value >> StartBit) & NumBits;
+                int n = (value >> StartBit) & ((1 << (NumBits + 1)) - 1);
               
                 switch (n)
                 {
