@@ -59,12 +59,14 @@ namespace PicTools.Tests
             SFRList.LoadDictionary(Data.File("device.inc"));
             Assert.True(SFRList.LoadMapFile(Data.File("mplink.map")));
             Assert.Equal("21", SFRList.SFRs["counter"]);
+            Assert.Equal("C", SFRList.SFRs["PORTA"]);
             Assert.False(SFRList.SFRs.ContainsKey("main"));
 
             // Loading a second map starts again from the include file.
             Assert.True(SFRList.LoadMapFile(Data.File("xc8.map")));
             Assert.True(SFRList.MapFileIsLoaded);
             Assert.Equal("20", SFRList.SFRs["counter"]);
+            Assert.Equal("120", SFRList.SFRs["buffer"]);
             Assert.False(SFRList.SFRs.ContainsKey("Lbank0"));
             Assert.Equal("LC1EN", SFRList.BitNumToSFRBitNames("Bits_3855", 7));
             Assert.Equal("LC1EN", SFRList.BitNumToSFRBitNames("CLC1CON", 7));

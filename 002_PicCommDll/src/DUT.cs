@@ -30,7 +30,7 @@ namespace PicCommDll
 
 		/// <summary>
 		/// Fails if already open rather than reopening, so an existing link is never silently
-		/// replaced.
+		/// replaced. A port whose chip does not calibrate or pass the autobaud test is closed again.
 		/// </summary>
 		public bool OpenCommPort(string BaudRate, string CommPort) 
         {
@@ -47,9 +47,13 @@ namespace PicCommDll
 			if (!SP1.Calibrate(CalChar))
 			{
 				ErrorMsg = "Serial port did not accept first calibration character.";
+				SP1.CloseComm();
 				return false;
 			}
-			return RefreshAutoBaud();
+			if (RefreshAutoBaud())
+				return true;
+			SP1.CloseComm();
+			return false;
 		}
 
 		/// <summary>
@@ -143,7 +147,7 @@ namespace PicCommDll
 						AvailablePorts.Add(s);
 					}
 				}
-
+				myKey.Close();
 			}
 			PortNames = new string[AvailablePorts.Count];
 			AvailablePorts.CopyTo(PortNames);
@@ -356,8 +360,7 @@ namespace PicCommDll
 		}
 
 		/// <summary>
-		/// On failure the text from SP1 overwrites ErrorMsg, even when the real cause was a closed
-		/// port or an unknown name set just before.
+		/// On failure ErrorMsg keeps the text set by the string overload.
 		/// </summary>
 		public bool ReadDUT(string sAddress, out int iSFRValue)
 		{
@@ -365,7 +368,6 @@ namespace PicCommDll
 			if (ReadDUT(sAddress, out sSFRValue) == false)
 			{
 				iSFRValue = 0;
-				ErrorMsg = SP1.ErrorMsg;
 				return false;
 			}
 			iSFRValue = MyStrings.HexToInt(sSFRValue);

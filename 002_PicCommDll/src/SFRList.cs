@@ -134,7 +134,8 @@ namespace PicCommDll
 			StreamReader sr;
 			try
 			{
-				sr = new StreamReader(MapFile, true);
+				// Read whole, so no parse fault or early return leaves the file open.
+				sr = new StreamReader(new MemoryStream(File.ReadAllBytes(MapFile)), true);
 			}
 			catch
 			{
@@ -164,8 +165,8 @@ namespace PicCommDll
 			while (true)
 			{
 				Line = sr.ReadLine();
-				// A blank line ends the symbol block.
-				if (Line == "")
+				// A blank line or the end of the file ends the symbol block.
+				if (string.IsNullOrEmpty(Line))
 					break;
 				if (Line.Contains(" data    "))
 				{
@@ -179,8 +180,8 @@ namespace PicCommDll
 					// TrimStart removes any leading '0' and 'x' characters, not just the "0x"
 					// prefix; leading zeros are dropped anyway by FormatSFRAddress.
 					SFRADDR = SFRADDR.TrimStart("0x".ToCharArray());
-					// Add throws if a name already exists in the table.
-					SFRs.Add(SFRNAME, FormatSFRAddress(SFRADDR));
+					// A name already in the table takes the map's address.
+					SFRs[SFRNAME] = FormatSFRAddress(SFRADDR);
 				}
 			}
 			sr.Close();
@@ -287,12 +288,11 @@ namespace PicCommDll
 				  continue;
 			  LineKey = LineKey.Trim(TrimCharacters);
 
-			  // The address is taken from the first " 00" onward, so lines are expected to carry a
-			  // zero-padded address.
-			  index = Line.IndexOf(" 00");
+			  // The address is the last field of the line.
+			  index = Line.TrimEnd().LastIndexOf(" ");
 			  string SFRADDR = Line.Substring(index);
 			  SFRADDR = SFRADDR.Trim();
-              SFRs.Add(LineKey, FormatSFRAddress(SFRADDR));
+              SFRs[LineKey] = FormatSFRAddress(SFRADDR);
 			}
 			SR.Close();
 			return true;

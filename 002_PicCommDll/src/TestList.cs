@@ -45,7 +45,8 @@ namespace PicCommDll
 
 			try
 			{
-				sr = new StreamReader(FileName, true);
+				// Read whole, so a line that throws while loading leaves the file closed.
+				sr = new StreamReader(new MemoryStream(File.ReadAllBytes(FileName)), true);
 			}
 			catch
 			{
@@ -83,6 +84,9 @@ namespace PicCommDll
 					int Index = Line.IndexOf("//");
 					string RealLine = Line.Substring(0, Index);
 					Line = RealLine.TrimEnd(Whitespace);
+					// An indented comment leaves nothing to parse.
+					if (Line == "")
+						continue;
 				}
 				// Any line containing "[" starts a new test; the previous one is stored only now,
 				// and the last one after the loop.
