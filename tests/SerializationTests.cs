@@ -126,6 +126,9 @@ namespace PicTools.Tests
             Assert.Equal(new[] { "Board10" }, C<ComboBox>(d, "cboxAddRem").Items.Cast<string>());
 
             AddProject(d, "Board3", "30");
+            C<ComboBox>(d, "cboxAddRem").Text = "Board10";
+            UI.Handler(d, "ToolStripMenuItem2_Click");
+            Assert.Equal("Board3", d.Get_activeProject);
             UI.Handler(d, "DeleteAllToolStripMenuItem_Click");
             Assert.Empty(C<ComboBox>(d, "cboxAddRem").Items);
             Assert.Equal("none", d.Get_activeProject);

@@ -219,7 +219,8 @@ namespace PicCommDll
 					ErrorMsg = "File read error";
 					return false;
 				}
-				if (Line.Contains("FUNCTION"))
+				// The function list, or the end of the file, ends the symbol table.
+				if (Line == null || Line.Contains("FUNCTION"))
 					break;
 
 			  // Keep only lines from BANK or COMMON sections

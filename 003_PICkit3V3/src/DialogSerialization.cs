@@ -414,9 +414,9 @@ namespace PICkit3V3
             if (found > -1)
             {
                 cboxAddRem.Items.Clear();
-                // When the removed record was not the first, the first remaining record's name
-                // (text before its first ':') becomes active.
-                if (i > 0)
+                // When records remain, the first remaining record's name (text before its first
+                // ':') becomes active.
+                if (dataValues.project.Count > 0)
                 {
                     dataValues.project_active = dataValues.project[0].Substring(0, dataValues.project[0].IndexOf(':'));
                 }
