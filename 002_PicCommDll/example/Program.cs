@@ -16,17 +16,17 @@ namespace PicCommExample
                 Console.Error.WriteLine("usage: PicCommExample INCFILE [MAPFILE] PORT BAUD SCRIPTFILE TESTNAME");
                 return 2;
             }
-            int a = args.Length - 4;
-            if (!SFRList.LoadDictionary(args[0]) || (a == 2 && !SFRList.LoadMapFile(args[1])))
+            int PortArg = args.Length - 4;
+            if (!SFRList.LoadDictionary(args[0]) || (PortArg == 2 && !SFRList.LoadMapFile(args[1])))
                 return Fail(SFRList.ErrorMsg);
 
             DUT Chip = GlobalDUT.Global_SP;
             TestList Tests = new TestList();
-            if (!Tests.LoadList(args[a + 2]))
+            if (!Tests.LoadList(args[PortArg + 2]))
                 return Fail(Tests.ErrorMsg);
-            if (!Chip.OpenCommPort(args[a + 1], args[a]))
+            if (!Chip.OpenCommPort(args[PortArg + 1], args[PortArg]))
                 return Fail(Chip.ErrorMsg);
-            bool Passed = Tests.ExecuteScript(Chip, args[a + 3]);
+            bool Passed = Tests.ExecuteScript(Chip, args[PortArg + 3]);
             Chip.CloseCommPort();
             if (!Passed)
                 return Fail(Tests.ErrorMsg);

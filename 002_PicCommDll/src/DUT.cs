@@ -199,10 +199,10 @@ namespace PicCommDll
 		/// <summary>
 		/// Adds without clearing, so calling this twice on one box duplicates the rates.
 		/// </summary>
-		public void BuildBaudRates(System.Windows.Forms.ComboBox cbBaudRates, string[] RateList, int DefaultPort)
+		public void BuildBaudRates(System.Windows.Forms.ComboBox cbBaudRates, string[] RateList, int DefaultRate)
 		{
 			cbBaudRates.Items.AddRange(RateList);
-			cbBaudRates.SelectedIndex = DefaultPort;
+			cbBaudRates.SelectedIndex = DefaultRate;
 		}
 
 		#endregion

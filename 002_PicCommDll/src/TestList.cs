@@ -119,13 +119,12 @@ namespace PicCommDll
 					// write operations are marked with =
 					Line = Line.TrimEnd(Whitespace);
 					// Operators are checked in this order, so a line holding both "=" and "&" is
-					// taken as a write. Split keeps only the first two parts.
+					// taken as a write. Only the first two parts of the split are used.
 					if (Line.Contains("="))
 					{
 						PicTest p = new PicTest();
 						p.Mode = PicTest.Modes.FileWrite;
-						string[] SFRData = new string[2];
-						SFRData = Line.Split("=".ToCharArray());
+						string[] SFRData = Line.Split("=".ToCharArray());
 						if (ParseAddr(SFRData[0], out p.SFRAddr) == false)
 						{
 							StopLoad = true;
@@ -141,8 +140,7 @@ namespace PicCommDll
 					{
 						PicTest p = new PicTest();
 						p.Mode = PicTest.Modes.FileAND;
-						string[] SFRData = new string[2];
-						SFRData = Line.Split("&".ToCharArray());
+						string[] SFRData = Line.Split("&".ToCharArray());
 						if (ParseAddr(SFRData[0], out p.SFRAddr) == false)
 						{
 							StopLoad = true;
@@ -158,8 +156,7 @@ namespace PicCommDll
 					{
 						PicTest p = new PicTest();
 						p.Mode = PicTest.Modes.FileOR;
-						string[] SFRData = new string[2];
-						SFRData = Line.Split("|".ToCharArray());
+						string[] SFRData = Line.Split("|".ToCharArray());
 						if (ParseAddr(SFRData[0], out p.SFRAddr) == false)
 						{
 							StopLoad = true;
@@ -175,8 +172,7 @@ namespace PicCommDll
 					{
 						PicTest p = new PicTest();
 						p.Mode = PicTest.Modes.FileXOR;
-						string[] SFRData = new string[2];
-						SFRData = Line.Split("^".ToCharArray());
+						string[] SFRData = Line.Split("^".ToCharArray());
 						if (ParseAddr(SFRData[0], out p.SFRAddr) == false)
 						{
 							StopLoad = true;
@@ -192,8 +188,7 @@ namespace PicCommDll
 					{
 						PicTest p = new PicTest();
 						p.Mode = PicTest.Modes.FileADD;
-						string[] SFRData = new string[2];
-						SFRData = Line.Split("+".ToCharArray());
+						string[] SFRData = Line.Split("+".ToCharArray());
 						if (ParseAddr(SFRData[0], out p.SFRAddr) == false)
 						{
 							StopLoad = true;
@@ -345,8 +340,7 @@ namespace PicCommDll
 			// Check for add on
 			if (Addr.Contains("<"))
 			{
-				string[] ExpandOn = new string[3];
-				ExpandOn	= Addr.Split("<>".ToCharArray());
+				string[] ExpandOn = Addr.Split("<>".ToCharArray());
 				Addr		= ExpandOn[0];
 				AddOn	= Int32.Parse(ExpandOn[1]);
 			}
