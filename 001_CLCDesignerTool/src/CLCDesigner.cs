@@ -665,7 +665,7 @@ namespace CLCDesignerTool
         private void LoadINI()
         {
             PicRegister PR = new PicRegister("null");
-            string[] oVals = "1,2".Split(",".ToCharArray());
+            string[] oVals;
             string sHold = "";
             string sTag = "";
             string sString = "";
@@ -1202,7 +1202,7 @@ namespace CLCDesignerTool
             int i = 0;
             bool Err = false;
 
-            bool isAsm;
+            bool isC;
 
             if (FilePath == "")
                 return;
@@ -1216,7 +1216,7 @@ namespace CLCDesignerTool
             TextReader TR = FI.OpenText();
 
             // Check the fist char to see what type of code to expect
-            isAsm = TR.Peek() == '/' ;
+            isC = TR.Peek() == '/' ;
 
            
             // Read the lines until the Device: line is found.
@@ -1278,7 +1278,7 @@ namespace CLCDesignerTool
                 // the screen is updated below.
                 Err = true;
 
-                if (isAsm)
+                if (isC)
                 {
                    
                     while (true)
@@ -1348,8 +1348,7 @@ namespace CLCDesignerTool
                                             sReg = sSegs[0].Substring(4);
 
 
-                                            List<CLConfiguration> CL = TempPD.CLCList;
-                                            int Index = CL.FindIndex(delegate(CLConfiguration CLC)
+                                            int Index = TempPD.CLCList.FindIndex(delegate(CLConfiguration CLC)
                                             {
                                                 return CLC.Name == sCLC;
                                             });
@@ -1362,7 +1361,7 @@ namespace CLCDesignerTool
                                                 // Comment text goes to the first CLC register line
                                                 // after it; later lines of the same CLC do not add
                                                 // to it.
-                                                sComments = new string("".ToCharArray());
+                                                sComments = "";
                                             }
 
 
@@ -1463,8 +1462,7 @@ namespace CLCDesignerTool
                                         sCLC = sSegs[1].Substring(0, 4);
                                         sReg = sSegs[1].Substring(4);
 
-                                        List<CLConfiguration> CL = TempPD.CLCList;
-                                        int Index = CL.FindIndex(delegate(CLConfiguration CLC)
+                                        int Index = TempPD.CLCList.FindIndex(delegate(CLConfiguration CLC)
                                         {
                                             return CLC.Name == sCLC;
                                         });
@@ -1476,7 +1474,7 @@ namespace CLCDesignerTool
                                         {
                                             TempPD.CLCList[Index].txtComments.Text = sComments;
 
-                                            sComments = new string("".ToCharArray());
+                                            sComments = "";
                                         }
 
 
@@ -1575,11 +1573,9 @@ namespace CLCDesignerTool
                     S.WriteLine("");
                 }
 
-                string Tname = "\t";
-
                 foreach (SFR R in ActiveDevice.SFRs)
                 {
-                    string sTName = Tname + R.Name;
+                    string sTName = "\t" + R.Name;
                     // PadRight(11) counts the leading tab, so names of up to ten characters keep
                     // the '=' aligned.
                     S.WriteLine(sTName.PadRight(11) + "= 0x" + R.Value.ToString(Mask) + ";");
@@ -1797,9 +1793,7 @@ namespace CLCDesignerTool
         private void WriteHeader(System.IO.StreamWriter sw, string sName, string sPrefix)
         {
             string sLine = "";
-            DateTime D = new DateTime();
-
-            D = DateTime.Now;
+            DateTime D = DateTime.Now;
 
             sLine = sPrefix + "File: " + sName;
             sw.WriteLine(sLine);
@@ -1957,8 +1951,7 @@ namespace CLCDesignerTool
             System.IO.StreamWriter sw = System.IO.File.CreateText(HomeDirectory + "\\CLCUser.ini");
             string sHold = ";" + this.Text + " INI file.";
             sw.WriteLine(sHold);
-            DateTime d = new DateTime();
-            d = DateTime.Now;
+            DateTime d = DateTime.Now;
             sHold = ";" + d.Date.ToShortDateString() + " " + d.ToShortTimeString();
             sw.WriteLine(sHold);
             sw.WriteLine("");
