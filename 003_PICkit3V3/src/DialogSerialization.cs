@@ -44,7 +44,7 @@ namespace PICkit3V3
         private const int SALT_SIZE = 8;
         private const int NUM_ITERATIONS = 1000;
         private static Dbxml DB;
-        private string war = "";
+        private string warning = "";
         public DialogSerialization()
         {
             InitializeComponent();
@@ -228,14 +228,7 @@ namespace PICkit3V3
             txtSNend.Text = dataValues.endSerialValue;
 
             FillCombosecurity(dataValues.hasUserActive);
-            if (dataValues.isSecured)
-            {
-                chksecurityActive.Checked = dataValues.isSecured;
-            }
-            else
-            {
-                chksecurityActive.Checked = dataValues.isSecured;
-            }
+            chksecurityActive.Checked = dataValues.isSecured;
 
         }
         public byte Get_recType
@@ -923,7 +916,7 @@ namespace PICkit3V3
                 securitytxtpwd.Focus();
                 return false;
             }
-            string[] user = new string[0];
+            string[] user;
             for (int i = 0; i < dataValues.security.Count; i++)
             {
                 user = dataValues.security[i].Split(':');
@@ -975,8 +968,8 @@ namespace PICkit3V3
             // and the hash 16 bytes (24 Base64 chars).
             Rfc2898DeriveBytes pbkdf2 = new Rfc2898DeriveBytes(password.Trim(), salt, NUM_ITERATIONS);
             byte[] hash = pbkdf2.GetBytes(SALT_SIZE * 2);
-            string strHast = Convert.ToBase64String(hash);
-            return strSalt + ":" + strHast;
+            string strHash = Convert.ToBase64String(hash);
+            return strSalt + ":" + strHash;
         }
         private bool IsPasswordValid(string password, string saltHash)
         {
@@ -993,21 +986,21 @@ namespace PICkit3V3
             string newHashString = Convert.ToBase64String(pbkdf2.GetBytes(SALT_SIZE * 2));
             return String.Equals(hashString, newHashString);
         }
-        private void FillCombosecurity(string au)
+        private void FillCombosecurity(string userName)
         {
             securitycboxUN.Items.Clear();
-            // location stays 0 when au is not found, so the first user is shown. With no users,
-            // Items[0] throws and the catch falls back to "none" and unsecures the project.
+            // location stays 0 when userName is not found, so the first user is shown. With no
+            // users, Items[0] throws and the catch falls back to "none" and unsecures the project.
             int location = 0;
             securitycboxUN.Text = "";
             for (int i = 0; i < dataValues.security.Count; i++)
             {
-                string[] strSalt = dataValues.security[i].Split(':');
-                if (au == strSalt[1])
+                string[] fields = dataValues.security[i].Split(':');
+                if (userName == fields[1])
                 {
                     location = i;
                 }
-                securitycboxUN.Items.Add(strSalt[1]);
+                securitycboxUN.Items.Add(fields[1]);
             }
             try
             {
@@ -1020,14 +1013,14 @@ namespace PICkit3V3
             }
 
         }
-        private void RemoveCombosecurity(string au)
+        private void RemoveCombosecurity(string userName)
         {
             for (int i = 0; i < dataValues.security.Count; i++)
             {
-                string[] strSalt = dataValues.security[i].Split(':');
+                string[] fields = dataValues.security[i].Split(':');
                 // Exact, case-sensitive match, unlike the case-insensitive check in
                 // AddNewUserSecurity.
-                if (au == strSalt[1])
+                if (userName == fields[1])
                 {
                     dataValues.security.RemoveAt(i);
                 }
@@ -1035,7 +1028,7 @@ namespace PICkit3V3
             }
             // Refilling with the removed name selects the first remaining user, or "none" if no
             // users remain.
-            FillCombosecurity(au);
+            FillCombosecurity(userName);
             dataValues.hasUserActive = securitycboxUN.Text;
         }
 
@@ -1129,7 +1122,7 @@ namespace PICkit3V3
         private void txtSNend_MouseHover(object sender, EventArgs e)
         {
             toolTip1.SetToolTip(txtSNend, "End Serial Number(Hex Format)\r"
-                              + "decimal (" + ToInteger(txtSNend.Text).ToString() + ")" + war);
+                              + "decimal (" + ToInteger(txtSNend.Text).ToString() + ")" + warning);
         }
 
         private void txtSNend_Validated(object sender, EventArgs e)
@@ -1138,11 +1131,11 @@ namespace PICkit3V3
             // tooltip.
             if (ToInteger(txtSNend.Text) == 0)
             {
-                war = "The end serialization will not be performed\nEnd serial number is zero(0).";
+                warning = "The end serialization will not be performed\nEnd serial number is zero(0).";
             }
             else
             {
-                war = "";
+                warning = "";
             }
             // Example: start 0x10 with end 0x08 is rejected and the end field cleared. An end of 0
             // is always accepted.
