@@ -1,7 +1,7 @@
 /*
  * Stand-in for the PIC chip and its monitor firmware, the device at the other end of PICComm's
  * serial link. It holds a register file, one byte per address, and answers PICComm's protocol
- * (see the top of 002_PicCommDll/src/PICComm.cs) on standard input and output; stubs/chip.sh
+ * (see the top of PicCommDll/src/PICComm.cs) on standard input and output; stubs/chip.sh
  * puts it behind a pseudo-terminal.
  *
  *   mono PicChip.exe                     answer the protocol
