@@ -134,7 +134,7 @@ namespace PICkit3V3
                     // the loop and goes to the empty catch below.
                     if (ss.Length < 14)
                     {
-                        dataValues.project.RemoveAt(dataValues.project.IndexOf(dataValues.project[i--]));
+                        dataValues.project.RemoveAt(i--);
                     }
                     else
                     {
